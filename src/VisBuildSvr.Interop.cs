@@ -105,5 +105,46 @@ namespace VisBuildSvr
             vbldStepCount = 4,
         }
         #endregion
+        #region ILogger Interop type
+        [ComImport]
+        [Guid("DDB6ED80-5141-4E54-895B-9B22517528E5")]
+        [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+        public interface ILogger
+        {
+            void Initialize([In] [MarshalAs(UnmanagedType.Interface)] Builder Builder, [In] [MarshalAs(UnmanagedType.Interface)] Application appobj);
+
+            void Dispose();
+        }
+        #endregion
+        #region XMLLogger Interop type
+        [ComImport]
+        [Guid("DDB6ED80-5141-4E54-895B-9B22517528E5")]
+        [CoClass(typeof(XMLLoggerClass))]
+        public interface XMLLogger : ILogger
+        {
+        }
+        #endregion
+        #region TextLogger Interop type
+        [ComImport]
+        [Guid("DDB6ED80-5141-4E54-895B-9B22517528E5")]
+        [CoClass(typeof(TextLoggerClass))]
+        public interface TextLogger : ILogger
+        {
+        }
+        #endregion
+        #region Builder Interop type
+        [ComImport]
+        [Guid("319E3EC5-F16B-4074-86B0-718BB8655727")]
+        public interface Builder
+        {
+        }
+        #endregion
+        #region Application Interop type
+        [ComImport]
+        [Guid("7161B155-F7D3-4C0C-B424-8411200FB556")]
+        public interface Application
+        {
+        }
+        #endregion
     }
 }
